@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using libTORTEZO;
-using libTORTEZO.DB;
+using static libTORTEZO.DB;
 
 namespace Growth2020
 {

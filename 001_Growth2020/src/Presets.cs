@@ -11,7 +11,7 @@ namespace Growth2020
         /// update download.
         /// </summary>
         public static string PUBLIC = "<RSAKeyValue>" +
-                "<Modulus>uPaUpgNMjeUinzR7ZH+PfnD4HNeMU/1Js0aqAWdl1ZR1tpjq5jA/vM+J3ajOdaX339w3DuUk64YGYeDBK6CR2NSXFmqirj7opcNDp4eHDEtLJBcWDopofS9uEm57WrN7fk3f2YPZAWJlwQCUonCuSNkC3n2zuQ1Y65S28MWH6+O2J0sk6FY75D75/hat99ddItuvA6fmRdBXLre2fPdqaWeF81cS29FRW3yz5nQHpWY4W1kXsxkd8UGB90376MerVIwdlVJtRFY6mzhtLskqOYjGMiMJvo5FvlqFSJenHXBkF+Ynxd1ZUj8v/a3KtNgNqfJq85sneG5/AqWzw7ua1Q==" +
+                "<Modulus>nKyxgididBBfQK5NvW17Pj6FPjg4pA+h3c5qDn6rdcFiIEqSDLx3A+fUj8IBGHOg05FzGFd19HYdFxygEaa2P4UlxeYpPIhIrwo1NxzYcIMXXXXa7trggMPBNfWPJ+JOO5KAb7prH2JeQ6U/FiEE6sopU2joDuh0NwIeUogpgBTBiV2sLkEIDaEpXfog436ayVqKdlV0ZpK+NQS3TqJSYiWf9lpGwAgQfUEZ+k3pBCISmr2C++L+OwsT03AbAqzaFc+u4p270eyK84fXwISRySWRmi0SYxYVAIlGbbBU3n88uS9hSRrLfZbF7VoQu9pTJkOFjm177Cmg5nHR1I5XQw==" +
                 "</Modulus>" +
                 "<Exponent>AQAB</Exponent>" +
                 "</RSAKeyValue>";

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using libTORTEZO.GIR;
-using libTORTEZO.Computation;
-using libTORTEZO.Statistics;
 
 
 namespace Growth2020
