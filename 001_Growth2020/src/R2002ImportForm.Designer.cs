@@ -30,7 +30,7 @@ namespace Growth2020
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(440, 20);
             this.label1.TabIndex = 0;
-            this.label1.Text = "Proband data file of the older program (r2002probands.dat or KPA2005_Probandi.xml):";
+            this.label1.Text = "Proband data file of the older program:";
             // 
             // textBoxFile
             // 
