@@ -187,6 +187,7 @@ namespace Growth2020.Tests
             {
                 ((CheckBox)Field(f, "checkBoxAvancedMode")).Checked = true;
                 ((CheckBox)Field(f, "checkBoxSaveCopy")).Checked = false;
+                // Telemetry starts off here, so it is turned on and off again to go through its handler.
                 ((CheckBox)Field(f, "checkBoxAllowTelemetry")).Checked = true;
                 ((CheckBox)Field(f, "checkBoxAllowTelemetry")).Checked = false;
                 Assert.Equal("/kb.json", ((TextBox)Field(f, "textBoxJSON")).Text);
