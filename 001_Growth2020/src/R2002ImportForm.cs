@@ -61,6 +61,7 @@ namespace Growth2020
         private void buttonImport_Click(object sender, EventArgs e)
         {
             int stored;
+            this.labelResult.Text = "";
             try
             {
                 stored = ImportFile(this.textBoxFile.Text);

@@ -39,21 +39,25 @@ namespace Growth2020.Tests
         }
 
         [Fact]
-        public void ImportReportsFilesWithNoRecordOrThatCannotBeRead()
+        public void ImportReportsFilesWithNoRecordOrThatCannotBeReadAndClearsTheEarlierCount()
         {
             Engine engine = StartedEngine(false);
             R2002ImportForm form = new R2002ImportForm(engine);
             form.Show();
+            Label result = (Label)Field(form, "labelResult");
             string unknown = Path.Combine(engine.Config.Path, "KPA2005_Probandi.xml");
             File.WriteAllText(unknown, "<Probandi><Proband Jmeno=\"Eva\" Pohlavi=\"F\" /></Probandi>");
+            Assert.Equal("2 records were stored.", ImportAndReadMessage(form, Diagnostics.getFileNameInInstallPath("r2002probands.dat")));
             Assert.Equal(Properties.Resources.E_noRecordsRecognized, ImportAndReadMessage(form, unknown));
+            Assert.Equal("", result.Text);
 
             int logged = Diagnostics.Log.Count;
+            Assert.Equal("2 records were stored.", ImportAndReadMessage(form, Diagnostics.getFileNameInInstallPath("r2002probands.dat")));
             string missing = ImportAndReadMessage(form, Path.Combine(engine.Config.Path, "missing.dat"));
             Assert.StartsWith(Properties.Resources.E_CanNotFinishImport, missing);
             Assert.Contains("missing.dat", missing);
+            Assert.Equal("", result.Text);
             Assert.Equal(logged + 1, Diagnostics.Log.Count);
-            Assert.Equal(0, engine.DB.GetTotalCount(null, null));
             form.Close();
             engine.DB.Close();
         }
