@@ -95,7 +95,7 @@ namespace Growth2020
             if (!_Engine.Start())
             {
                 ErrorForm frm2 = new ErrorForm(Properties.Resources.E_CanNotStartEngine, null);
-                frm2.ShowDialog(); Close();
+                frm2.ShowDialog(); Close(); return;
             }
 
             // had window been recorded?
@@ -338,9 +338,9 @@ namespace Growth2020
         {
             // The engine is disposed along with components and then nulled, so a second Dispose
             // call skips it.
-            if (_Engine != null && disposing && (components != null))
+            if (_Engine != null && disposing)
             {
-                components.Dispose();
+                components?.Dispose();
 
                 _Engine.Dispose();
                 _Engine = null;

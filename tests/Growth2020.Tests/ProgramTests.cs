@@ -51,6 +51,21 @@ namespace Growth2020.Tests
                 MainForm third = StartMainForm();
                 Assert.NotEqual(new Size(700, 300), third.Size);
                 third.Close();
+
+                // A start whose page cannot be built shows its message and starts no worker.
+                Config stored = new Config(Presets.PATH_CODE, Presets.PUBLIC, Presets.SHIPPED_DNA);
+                Assert.True(stored.Load());
+                stored.Data.AllowTelemetry = true;
+                stored.Write();
+                string shown = null;
+                Answer<ErrorForm>(f => { shown = ((Label)Field(f, "labelMessage")).Text; f.DialogResult = DialogResult.OK; });
+                MainForm broken = new MainForm(new string[0]);
+                broken._Engine.Interface = null;
+                broken.Show();
+                PumpUntil(() => broken.IsDisposed);
+                Assert.True(broken.IsDisposed);
+                Assert.Equal(Properties.Resources.E_CanNotStartEngine, shown);
+                Assert.False(((BackgroundWorker)Field(broken, "backgroundWorkerTelemetry")).IsBusy);
             }
         }
 
