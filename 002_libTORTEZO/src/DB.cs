@@ -301,14 +301,16 @@ namespace libTORTEZO
                     cmd.Parameters.Add(new SQLiteParameter("@p_searchstring", "%" + searchbox + "%"));
                 }
                 
-                SQLiteDataReader reader = cmd.ExecuteReader();
-                while(reader.Read()){
-                    Proband P = new Proband(reader);
-                    // Invalid rows are dropped after paging, so a page can hold fewer than count
-                    // records.
-                    if(P.IsOK)
-                    {
-                        L.Add(P);
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
+                {
+                    while(reader.Read()){
+                        Proband P = new Proband(reader);
+                        // Invalid rows are dropped after paging, so a page can hold fewer than count
+                        // records.
+                        if(P.IsOK)
+                        {
+                            L.Add(P);
+                        }
                     }
                 }
                 return L;

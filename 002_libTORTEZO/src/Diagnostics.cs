@@ -78,8 +78,8 @@ namespace libTORTEZO
             }
             public const int MAX_LOG = 1024;
             /// <summary>
-            /// Adds whole messages in order while the compressed Base64 stays under MAX_LOG
-            /// characters, so the result is always below that limit and later messages are dropped.
+            /// Adds whole messages in order while the compressed Base64 stays under max characters;
+            /// later messages are dropped.
             /// The leading count is the total, not the number included.
             /// </summary>
             public string getBytes(int max)
@@ -91,7 +91,7 @@ namespace libTORTEZO
                 {
                     string next = sum + Data[t] + "|";
                     string next_packed = _pack(next);
-                    if (next_packed.Length < MAX_LOG)
+                    if (next_packed.Length < max)
                     {
                         sum = next;
                     }
@@ -151,7 +151,7 @@ namespace libTORTEZO
             // process as well.
             using (Microsoft.Win32.RegistryKey localKey = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine, Microsoft.Win32.RegistryView.Registry32))
             {
-                Microsoft.Win32.RegistryKey appkey = localKey.OpenSubKey(@"SOFTWARE\r2002");
+                using (Microsoft.Win32.RegistryKey appkey = localKey.OpenSubKey(@"SOFTWARE\r2002"))
                 if(appkey != null)
                 {
                     string pFile = appkey.GetValue("database") as string;

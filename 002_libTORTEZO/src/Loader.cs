@@ -17,10 +17,12 @@ namespace libTORTEZO
     {
         public static DNA getFromArrayOrRaiseException(byte[] data, string signaturekey)
         {
-            Signer S = new Signer(signaturekey);
-            byte[] raw = S.getDataFromSignedByteArray(data);
-            DNA D = DNA.fromGzippedXMLByteArray(raw);
-            return D;
+            using (Signer S = new Signer(signaturekey))
+            {
+                byte[] raw = S.getDataFromSignedByteArray(data);
+                DNA D = DNA.fromGzippedXMLByteArray(raw);
+                return D;
+            }
         }
         public static DNA getFromFile(string path, string signaturekey)
         {

@@ -27,31 +27,33 @@ namespace libTORTEZO
                 return fallback;
             }
             int s = k + urn.Length;
-            // The index is read before the bound check, so a key at the very end of the text
-            // throws IndexOutOfRangeException.
-            while ((_json[s] != ':') && s < _json.Length)
+            while (s < _json.Length && (_json[s] != ':'))
             {
                 s += 1;
             }
-            if (_json[s] != ':')
+            if (s >= _json.Length || _json[s] != ':')
             {
                 return fallback;
             }
             s += 1;
-            while (_json[s] <= ' ' && s < _json.Length)
+            while (s < _json.Length && _json[s] <= ' ')
             {
                 s++;
+            }
+            if (s >= _json.Length)
+            {
+                return fallback;
             }
             StringBuilder B = new StringBuilder();
             if (_json[s] == '"' || _json[s]=='\'')
             {
                 Char delim = _json[s];
                 int o = s + 1;
-                while (_json[o] != delim && o < _json.Length)
+                while (o < _json.Length && _json[o] != delim)
                 {
                     // A backslash makes the next character literal, e.g. \" keeps the quote;
                     // sequences like \n become the letter n.
-                    if (_json[o] == '\\')
+                    if (_json[o] == '\\' && o + 1 < _json.Length)
                     {
                         o++;
                     }
@@ -63,7 +65,7 @@ namespace libTORTEZO
             else if(_isdigitchar(_json[s]))
             {
                 int o = s;
-                while(_isdigitchar(_json[o]) && o < _json.Length)
+                while(o < _json.Length && _isdigitchar(_json[o]))
                 {
                     B.Append(_json[o]);
                     o++;
