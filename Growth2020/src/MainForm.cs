@@ -268,12 +268,11 @@ namespace Growth2020
         {
             if (toolStrip.InvokeRequired)
             {
-                UpdateDelegate myDelegate = new UpdateDelegate(_show_update_message);
-                toolStrip.Invoke(myDelegate, new object[] { from, to });
+                toolStrip.Invoke(new UpdateDelegate(_show_update_message), new object[] { from, to });
             }
             else
             {
-                toolStripLabelMessage.Text = String.Format(Properties.Resources.T_UpdateRestartRequired, from, to); ;
+                toolStripLabelMessage.Text = String.Format(Properties.Resources.T_UpdateRestartRequired, from, to);
                 toolStripLabelMessage.Visible = true;
             }
         }
@@ -301,7 +300,7 @@ namespace Growth2020
                 if (Diagnostics.Log.Count > 0)
                 {
                     query.Append("&log=");
-                    query.Append(Diagnostics.Log.getBytes(1024));
+                    query.Append(Diagnostics.Log.getBytes(Diagnostics.Logger.MAX_LOG));
                     lastError = Diagnostics.Log.Count;
                 }
 
@@ -324,7 +323,7 @@ namespace Growth2020
                     query.Append(Properties.Resources.WWW_FEEDBACK);
                     query.Append("?id=" + _Engine.Config.Data.UniqueID);
                     query.Append("&err=");
-                    query.Append(Diagnostics.Log.getBytes(1024));
+                    query.Append(Diagnostics.Log.getBytes(Diagnostics.Logger.MAX_LOG));
                     lastError = Diagnostics.Log.Count;
 
                     Diagnostics.Statistics.UpdateMessage = Loader.LoadWebPage(query.ToString());
