@@ -329,8 +329,7 @@ namespace libTORTEZO
                     cmd.Parameters.Add(new SQLiteParameter("@p_searchstring", "%" + searchbox + "%"));
                 }
                 
-                long count = (long)cmd.ExecuteScalar();
-                return count;
+                return (long)cmd.ExecuteScalar();
             }
         }
 

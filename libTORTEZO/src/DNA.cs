@@ -40,8 +40,7 @@ namespace libTORTEZO
                 using (var gz = new GZipStream(ms, CompressionMode.Decompress))
                 {
                     XmlSerializer x = new XmlSerializer(typeof(DNA));
-                    DNA o = x.Deserialize(gz) as DNA;
-                    return o;
+                    return x.Deserialize(gz) as DNA;
                 }
             }
         }

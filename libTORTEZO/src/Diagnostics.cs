@@ -106,7 +106,6 @@ namespace libTORTEZO
 
             private string _pack(string messages)
             {
-                string base64String = "";
                 using (MemoryStream outputStream = new MemoryStream())
                 {
                     using (GZipStream gzip = new GZipStream(outputStream, CompressionMode.Compress))
@@ -118,9 +117,8 @@ namespace libTORTEZO
                     }
                     // The stream is read after the GZip stream is disposed, because the compressed
                     // data is only complete once it is closed.
-                    base64String = Convert.ToBase64String(outputStream.ToArray()); // return ascii for any use
+                    return Convert.ToBase64String(outputStream.ToArray()); // return ascii for any use
                 }
-                return base64String;
             }
 
         }

@@ -48,8 +48,7 @@ namespace libTORTEZO
                 // precedence; a read failure is only logged.
                 if (C.Data.ModifyVisualStyleFileNameCSS != null && File.Exists(C.Data.ModifyVisualStyleFileNameCSS))
                 {
-                    string updateCSS = File.ReadAllText(C.Data.ModifyVisualStyleFileNameCSS);
-                    _HTML.AppendLine(updateCSS);
+                    _HTML.AppendLine(File.ReadAllText(C.Data.ModifyVisualStyleFileNameCSS));
                 }
             }
             catch (Exception E)
@@ -185,8 +184,7 @@ namespace libTORTEZO
                         // the method returns null.
                         if (Configdata.ModifyKBFileNameJSON != null && File.Exists(Configdata.ModifyKBFileNameJSON))
                         {
-                            string updateContent = File.ReadAllText(Configdata.ModifyKBFileNameJSON);
-                            return updateContent;
+                            return File.ReadAllText(Configdata.ModifyKBFileNameJSON);
                         }
                     }
                     catch (Exception FileReadException)

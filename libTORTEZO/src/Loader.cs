@@ -20,8 +20,7 @@ namespace libTORTEZO
             using (Signer S = new Signer(signaturekey))
             {
                 byte[] raw = S.getDataFromSignedByteArray(data);
-                DNA D = DNA.fromGzippedXMLByteArray(raw);
-                return D;
+                return DNA.fromGzippedXMLByteArray(raw);
             }
         }
         public static DNA getFromFile(string path, string signaturekey)
@@ -61,7 +60,6 @@ namespace libTORTEZO
             WebRequest WR = WebRequest.Create(update_address);
             WR.CachePolicy = new HttpRequestCachePolicy(HttpRequestCacheLevel.BypassCache);
             WebResponse WRS = WR.GetResponse();
-            Stream webStream = WRS.GetResponseStream();
             byte[] buffer = new byte[4096];
             byte[] data;
             using (Stream responseStream = WRS.GetResponseStream())
@@ -119,8 +117,7 @@ namespace libTORTEZO
                 }
 
                 // Script blocks are removed before the page is returned for display.
-                string compacted = System.Text.RegularExpressions.Regex.Replace(page, @"<script.*?</script>", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
-                return compacted;
+                return System.Text.RegularExpressions.Regex.Replace(page, @"<script.*?</script>", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
             }
             catch (Exception E)
             {

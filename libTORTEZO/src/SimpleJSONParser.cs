@@ -92,7 +92,7 @@ namespace libTORTEZO
             int D = int.Parse(packed.Substring(6, 2));
             // Day and month lose leading zeros while the year stays as text, e.g. "19990704" with
             // "." gives "4.7.1999".
-            return D.ToString() + separator + M.ToString() + separator + Y.ToString();
+            return D.ToString() + separator + M.ToString() + separator + Y;
         }
     }
 }
