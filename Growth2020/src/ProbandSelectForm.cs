@@ -11,7 +11,7 @@ namespace Growth2020
 {
     public partial class ProbandSelectForm : Form
     {
-        Engine _E = null;
+        Engine _Engine = null;
 
         /// <summary>
         /// _Index is the zero-based position of the first shown row. A _Total of -1 means the count
@@ -19,13 +19,13 @@ namespace Growth2020
         /// </summary>
         long _Index = 0;
         long _Total = -1;
-        int _ListBoxHeight = 0;
+        int _PageSize = 0;
         string _Sort = null;
 
-        public ProbandSelectForm(Engine E)
+        public ProbandSelectForm(Engine engine)
         {
             InitializeComponent();
-            this._E = E;
+            this._Engine = engine;
             this._Index = 0;
             this._Total = -1;
         }
@@ -50,24 +50,24 @@ namespace Growth2020
             // Only a reset to -1 triggers a new count; paging and sorting reuse the cached total.
             if (this._Total < 0)
             {
-                this._Total = this._E.DB.GetTotalCount(this._Sort, textBoxSearch.Text);
+                this._Total = this._Engine.DB.GetTotalCount(this._Sort, textBoxSearch.Text);
             }
             // With _Index 0 and 42 records the label reads "1/42".
             labelCount.Text = (this._Total == 0) ? "0" : ((this._Index + 1) + "/" + this._Total);
 
             // Page size is the number of rows that fit, e.g. a 300 px list with a 15 px font gives
             // 300 / 20 = 15.
-            _ListBoxHeight = listViewProbands.Height / (listViewProbands.Font.Height + 5);
+            _PageSize = listViewProbands.Height / (listViewProbands.Font.Height + 5);
 
-            List<DB.Proband> AA = this._E.DB.GetProbandSet(this._Sort, textBoxSearch.Text, (int)(this._Index), this._ListBoxHeight);
+            List<DB.Proband> probands = this._Engine.DB.GetProbandSet(this._Sort, textBoxSearch.Text, (int)(this._Index), this._PageSize);
             int j = 1;
             listViewProbands.Items.Clear();
-            foreach (DB.Proband A in AA)
+            foreach (DB.Proband P in probands)
             {
                 // Row numbers continue across pages, so at _Index 30 the first row shows 31.
                 string n = (this._Index + (j++)).ToString();
-                ListViewItem Li = new ListViewItem(new string[] { n, A.Name, A.ID, A.Sex, A.DOB, A.Comment });
-                Li.Tag = A;
+                ListViewItem Li = new ListViewItem(new string[] { n, P.Name, P.ID, P.Sex, P.DOB, P.Comment });
+                Li.Tag = P;
                 listViewProbands.Items.Add(Li);
             }
 
@@ -93,8 +93,8 @@ namespace Growth2020
             buttonGoBegin.Enabled = (this._Index > 0) && (this._Total > 0);
             buttonGoPrevious.Enabled = (this._Index > 0) && (this._Total > 0);
             // Next and End stay enabled only while rows remain past the current page.
-            buttonGoNext.Enabled = (this._Total > 0) && (this._Index < this._Total - _ListBoxHeight);
-            buttonGoEnd.Enabled = (this._Total > 0) && (this._Index < this._Total - _ListBoxHeight);
+            buttonGoNext.Enabled = (this._Total > 0) && (this._Index < this._Total - _PageSize);
+            buttonGoEnd.Enabled = (this._Total > 0) && (this._Index < this._Total - _PageSize);
         }
 
         private void buttonFilter_Click(object sender, EventArgs e)
@@ -153,24 +153,24 @@ namespace Growth2020
 
         private void buttonGoPrevious_Click(object sender, EventArgs e)
         {
-            this._Index = this._Index - _ListBoxHeight;
+            this._Index = this._Index - _PageSize;
             if (this._Index < 0) this._Index = 0;
             this._fillintable();
             this._check();
         }
         private void buttonGoNext_Click(object sender, EventArgs e)
         {
-            this._Index = this._Index + _ListBoxHeight;
+            this._Index = this._Index + _PageSize;
             // Clamped so the last page is full: with 42 rows and 15 per page, 15 + 15 = 30 exceeds
             // 42 - 15 = 27, so 27 is used.
-            if (this._Index > this._Total - _ListBoxHeight) this._Index = this._Total - _ListBoxHeight;
+            if (this._Index > this._Total - _PageSize) this._Index = this._Total - _PageSize;
             this._fillintable();
             this._check();
         }
 
         private void buttonGoEnd_Click(object sender, EventArgs e)
         {
-            this._Index = this._Total - _ListBoxHeight;
+            this._Index = this._Total - _PageSize;
             this._fillintable();
             this._check();
         }
@@ -218,7 +218,7 @@ namespace Growth2020
         private void contextMenuStripAdvanced_Opening(object sender, CancelEventArgs e)
         {
             // The menu opens only in advanced mode with exactly one row selected.
-            if (! this._E.Config.Data.AdvancedMode)
+            if (! this._Engine.Config.Data.AdvancedMode)
             {
                 e.Cancel = true;
             }
@@ -235,7 +235,7 @@ namespace Growth2020
             if (P == null) return;
             try
             {
-                this._E.DB.RemoveRecord(P.Key);
+                this._Engine.DB.RemoveRecord(P.Key);
             }
             catch (Exception ex)
             {

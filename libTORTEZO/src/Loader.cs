@@ -38,12 +38,12 @@ namespace libTORTEZO
             StringBuilder sb = new StringBuilder();
             
             int k = version;
-            int t64 = "atcg".Length;
+            int radix = "atcg".Length;
             while(true)
             {
-                int d = k % t64;
+                int d = k % radix;
                 sb.Append("atcg"[d]);
-                k = k / t64;
+                k = k / radix;
                 if (k == 0)
                 {
                     break;

@@ -139,7 +139,7 @@ namespace Growth2020.Tests
             TextBox search = (TextBox)Field(form, "textBoxSearch");
             form.Show();
             PumpUntil(() => list.Items.Count > 0);
-            int page = (int)Field(form, "_ListBoxHeight");
+            int page = (int)Field(form, "_PageSize");
             Assert.InRange(page, 2, 29);
             Assert.Equal(page, list.Items.Count);
             Assert.Equal("1/30", count.Text);
